@@ -1,0 +1,8 @@
+public enum ChessType {
+	RED,
+	GREEN,
+	BLUE,
+	YELLOW,
+	CYAN,
+	PURPLE
+}
