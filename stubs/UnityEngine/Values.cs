@@ -60,17 +60,9 @@ namespace UnityEngine {
 		}
 	}
 
+	// Nothing reads a sprite's rectangle here, so it keeps none of its values.
 	public struct Rect {
-		public float x;
-		public float y;
-		public float width;
-		public float height;
-
 		public Rect(float x, float y, float width, float height) {
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
 		}
 	}
 
