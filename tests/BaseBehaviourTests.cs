@@ -36,5 +36,9 @@ public class BaseBehaviourTests {
 		int calls = counter.calls;
 		Thread.Sleep(100);
 		Assert.Equal(calls, counter.calls);
+
+		Assert.True(counter.CallLaterRepeat("Count", 0.02f));
+		Assert.True(Wait.Until(() => counter.calls >= calls + 3));
+		counter.CancelInvoke("Count");
 	}
 }

@@ -36,6 +36,13 @@ public class ResourceTests {
 		Assert.Equal(6, sky.height);
 		Assert.Equal(8, Loaded<Texture2D>(done => resources.SLoadTexture("bg", "level", "hd", "sky", done)).width);
 		Assert.Equal(1, AssetHost.Requests("/yaoyao/bg/level/hd/sky.png"));
+
+		using (ConsoleLog log = new ConsoleLog()) {
+			resources.SLoadTexture("bg", "level", "hd", "moon", texture => Assert.Fail("a failed load called back"));
+			Assert.True(Wait.Until(() => log.Text.Contains("moon.pngerror!!")));
+		}
+		AssetHost.Put("/yaoyao/bg/level/hd/moon.png", AssetHost.Png(2, 2));
+		Assert.Equal(2, Loaded<Texture2D>(done => resources.SLoadTexture("bg", "level", "hd", "moon", done)).width);
 	}
 
 	[Fact]

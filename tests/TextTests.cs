@@ -9,6 +9,11 @@ public class TextTests {
 		Assert.Equal(2, rows.Count);
 		Assert.Equal(new[] { "1", "Red", "3, 4,5" }, rows[0]);
 		Assert.Equal(new[] { "2", "Blue", "6" }, rows[1]);
+
+		rows = new CSVHelper("id,name,goal\n3,\"Green\",7\n4,Cyan,\"8\"\n5,Pink,\"9\n");
+		Assert.Equal(new[] { "3", "Green", "7" }, rows[0]);
+		Assert.Equal(new[] { "4", "Cyan", "8" }, rows[1]);
+		Assert.Equal(new[] { "5", "Pink", "9" }, rows[2]);
 	}
 
 	[Fact]

@@ -31,7 +31,7 @@ public class BaseBehaviour : MonoBehaviour {
 		{
 			CancelInvoke(funcName);
 		}
-		InvokeRepeating(funcName,laterTime,repeatRate);
+		InvokeRepeating(funcName,laterTime,repeatRate > 0 ? repeatRate : laterTime);
 		return true;
 	}
 }

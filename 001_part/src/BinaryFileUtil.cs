@@ -13,10 +13,10 @@ public class BinaryFileUtil {
 
 		T resultObject;
 		try {
-			Stream openFileStream = File.Open(filePath, FileMode.OpenOrCreate);
-			BinaryFormatter deserializer = new BinaryFormatter();
-			resultObject = (T) deserializer.Deserialize(openFileStream);
-			openFileStream.Close();
+			using (Stream openFileStream = File.Open(filePath, FileMode.OpenOrCreate)) {
+				BinaryFormatter deserializer = new BinaryFormatter();
+				resultObject = (T) deserializer.Deserialize(openFileStream);
+			}
 		} catch (Exception e) {
 			Debug.LogWarning("ReadFromFile(): Failed to deserialize a file " + filePath + " (Reason: " + e.ToString() + ")");
 			return default(T);
@@ -26,10 +26,10 @@ public class BinaryFileUtil {
 	}
 	public static bool WriteToFile<T> (string filePath, System.Object obj) {
 		try {
-			Stream writeFileStream = File.Open(filePath, FileMode.OpenOrCreate);
-			BinaryFormatter serializer = new BinaryFormatter();
-			serializer.Serialize(writeFileStream, obj);
-			writeFileStream.Close();
+			using (Stream writeFileStream = File.Open(filePath, FileMode.Create)) {
+				BinaryFormatter serializer = new BinaryFormatter();
+				serializer.Serialize(writeFileStream, obj);
+			}
 		} catch (Exception e) {
 			Debug.LogWarning("WriteToFile(): Failed to serialize object to a file " + filePath + " (Reason: " + e.ToString() + ")");
 			return false;

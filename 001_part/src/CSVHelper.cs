@@ -26,8 +26,8 @@ public class CSVHelper : List<string[]> {
 				if (p.Trim().StartsWith("\""))
 				{
 					a = i;
-					bool complate = false;
-					while (!complate)
+					bool complate = p.Length > 1 && p.EndsWith("\"");
+					while (!complate && a + 1 < params1.Count)
 					{
 						p = p + "," + params1[a + 1];
 						a++;

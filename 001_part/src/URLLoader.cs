@@ -58,6 +58,7 @@ public class URLLoader : MonoBehaviour
 				yield return www;
 				if (www.error != null) {
 					MonoBehaviour.print(url + "error!!");
+					q.Clear();
 					yield break;
 				} else {
 					_loadedData[url] = www.texture;

@@ -10,12 +10,12 @@ public class XMLFileUtil {
 	static FileInfo _fileInfo;
 	
 	public static bool WriteToFile<T> (string filePath, System.Object obj) {
+		string buff = SerializeUtil.XMLSerialize<T>(obj);
 		_fileInfo = new FileInfo (filePath);
 		_fileInfo.Delete ();
 		
 		_writer = _fileInfo.CreateText ();
 		
-		string buff = SerializeUtil.XMLSerialize<T>(obj);
 		if (buff == null) {
 			_writer.Close ();
 			MonoBehaviour.print("data is null!");
@@ -34,8 +34,8 @@ public class XMLFileUtil {
 		}
 		_reader = File.OpenText (filePath);
 		String buff = _reader.ReadLine ();
-		T result = SerializeUtil.XMLDesialize<T> (buff);
 		_reader.Close ();
+		T result = SerializeUtil.XMLDesialize<T> (buff);
 		return result;
 	}
 	public static string ReadWholeStringFromFile (string filePath) {

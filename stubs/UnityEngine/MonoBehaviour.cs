@@ -40,11 +40,17 @@ namespace UnityEngine {
 		}
 
 		public void Invoke(string methodName, float time) {
-			InvokeRepeating(methodName, time, 0);
+			Schedule(methodName, time, 0);
+		}
+
+		// The engine refuses a repeat rate that is not above zero.
+		public void InvokeRepeating(string methodName, float time, float repeatRate) {
+			if (repeatRate <= 0) throw new ArgumentOutOfRangeException(nameof(repeatRate), "Invoke repeat rate has to be above 0");
+			Schedule(methodName, time, repeatRate);
 		}
 
 		// A repeatRate of 0 calls the method once.
-		public void InvokeRepeating(string methodName, float time, float repeatRate) {
+		void Schedule(string methodName, float time, float repeatRate) {
 			MethodInfo method = GetType().GetMethod(methodName, anyInstance, null, Type.EmptyTypes, null);
 			lock (mainThread) {
 				Timer timer = new Timer(self => RunInvoke(method, (Timer)self, repeatRate > 0));
